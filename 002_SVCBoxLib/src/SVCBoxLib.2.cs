@@ -158,6 +158,28 @@ public class SVCBoxClass : SVCBoxLib._DSVCBox, SVCBoxLib.SVCBox, SVCBoxLib._DSVC
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(28)]
     public virtual extern void ClearTouchedKey();
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_ConnectStateChangedEventHandler ConnectStateChanged;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyRunningAppEventHandler NotifyRunningApp;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyDeviceScreenSizeEventHandler NotifyDeviceScreenSize;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_HintInputMethodStatusEventHandler HintInputMethodStatus;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifySdCardSpaceEventHandler NotifySdCardSpace;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifySystemVolumeEventHandler NotifySystemVolume;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyUpgradeEventHandler NotifyUpgrade;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyVideoReadyEventHandler NotifyVideoReady;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyKeyMappingConfigEventHandler NotifyKeyMappingConfig;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyUpdateExceptionEventHandler NotifyUpdateException;
+    
+    public virtual extern event SVCBoxLib._DSVCBoxEvents_NotifyUpgrageFinishEventHandler NotifyUpgrageFinish;
 }
 
 /// <summary>
@@ -295,6 +317,17 @@ public interface _DSVCBox
 }
 
 /// <summary>
+/// The control's coclass interface: the methods of _DSVCBox and the managed events of
+/// _DSVCBoxEvents_Event together, with no members of its own.
+/// </summary>
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("2273438B-C05A-432D-943E-14C205915C12")]
+[System.Runtime.InteropServices.CoClass(typeof(SVCBoxLib.SVCBoxClass))]
+public interface SVCBox : SVCBoxLib._DSVCBox, SVCBoxLib._DSVCBoxEvents_Event
+{
+}
+
+/// <summary>
 /// Delegates for the event members are ComVisible(false) because they exist only for the managed
 /// event surface and are not part of the COM contract. Each signature must mirror the matching
 /// _DSVCBoxEvents member.
@@ -402,5 +435,36 @@ public interface _DSVCBoxEvents
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(11)]
     void NotifyUpgrageFinish();
+}
+
+/// <summary>
+/// Managed face of the control's events. ComEventInterface tells the runtime which provider
+/// serves them, so adding a handler advises a sink on the control's connection point.
+/// </summary>
+[System.Runtime.InteropServices.ComEventInterface(typeof(SVCBoxLib._DSVCBoxEvents), typeof(SVCBoxLib._DSVCBoxEvents_EventProvider))]
+[System.Runtime.InteropServices.ComVisible(false)]
+public interface _DSVCBoxEvents_Event
+{
+    event SVCBoxLib._DSVCBoxEvents_ConnectStateChangedEventHandler ConnectStateChanged;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyRunningAppEventHandler NotifyRunningApp;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyDeviceScreenSizeEventHandler NotifyDeviceScreenSize;
+    
+    event SVCBoxLib._DSVCBoxEvents_HintInputMethodStatusEventHandler HintInputMethodStatus;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifySdCardSpaceEventHandler NotifySdCardSpace;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifySystemVolumeEventHandler NotifySystemVolume;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyUpgradeEventHandler NotifyUpgrade;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyVideoReadyEventHandler NotifyVideoReady;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyKeyMappingConfigEventHandler NotifyKeyMappingConfig;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyUpdateExceptionEventHandler NotifyUpdateException;
+    
+    event SVCBoxLib._DSVCBoxEvents_NotifyUpgrageFinishEventHandler NotifyUpgrageFinish;
 }
 }
