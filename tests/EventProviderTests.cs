@@ -1,5 +1,6 @@
 namespace SVCBoxLib.Tests
 {
+    using System;
     using System.Collections.Generic;
     using Stubs;
     using Xunit;
@@ -84,6 +85,18 @@ namespace SVCBoxLib.Tests
             Assert.Equal(1, this.AdvisedSinks);
             this.control.Raise(sink => sink.NotifyRunningApp("com.example.game", "Game"));
             Assert.Equal(new[] { "second com.example.game" }, this.events);
+        }
+
+        [Fact]
+        public void NoHandlerRunsAfterDispose()
+        {
+            _DSVCBoxEvents_Event provider = ComHost.Events(this.control);
+            provider.ConnectStateChanged += state => this.events.Add("state " + state);
+            provider.NotifyVideoReady += () => this.events.Add("video");
+            ((IDisposable)provider).Dispose();
+            this.control.Raise(sink => sink.ConnectStateChanged(1));
+            this.control.Raise(sink => sink.NotifyVideoReady());
+            Assert.Empty(this.events);
         }
     }
 }

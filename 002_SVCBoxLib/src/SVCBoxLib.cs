@@ -871,6 +871,33 @@ namespace SVCBoxLib {
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
 
+        /// <summary>
+        /// Ends every subscription this provider still holds and releases the connection point.
+        /// Runs under the same lock as the accessors; a finalizer must not throw, so a failure of
+        /// either call is dropped.
+        /// </summary>
+        ~_DSVCBoxEvents_EventProvider() {
+            var lockTaken = default(bool);
+            try {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((m_ConnectionPoint != null)) {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < count); i = (i + 1)) {
+                        var helper = ((_DSVCBoxEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                if (lockTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
         public void Dispose() {
             // Runs the type's non-public instance Finalize through reflection so cleanup happens
             // now instead of on the finalizer thread.
