@@ -73,7 +73,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.AboutBox();
         }
@@ -86,7 +86,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("Start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.Start();
             return result;
@@ -100,7 +100,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SendOperateCmd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SendOperateCmd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SendOperateCmd(ulCmdType, ulPara1, ulPara2, ulPara3, data);
             return result;
@@ -110,7 +110,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SVCDowndloadApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SVCDowndloadApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SVCDowndloadApp(strUrl, strExtend, ulExtent);
             return result;
@@ -120,7 +120,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SetIMEStatus(ulIMEOpen);
             return result;
@@ -130,7 +130,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.GetIMEStatus();
             return result;
@@ -140,7 +140,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetScreenResolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetScreenResolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetScreenResolution(resolution);
         }
@@ -149,7 +149,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetDisplayMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetDisplayMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.ResetDisplayMode();
         }
@@ -158,7 +158,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUpgradeInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUpgradeInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.GetUpgradeInfo(version);
             return result;
@@ -168,7 +168,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeviceScreenSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeviceScreenSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.GetDeviceScreenSize();
         }
@@ -177,7 +177,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSDCardSpace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSDCardSpace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.GetSDCardSpace();
         }
@@ -186,7 +186,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("openApk", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("openApk", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.openApk(packageName, activityName);
         }
@@ -195,7 +195,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdatePCVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdatePCVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.UpdatePCVersion(filePath);
             return result;
@@ -205,7 +205,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadKeyMapping", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadKeyMapping", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.LoadKeyMapping(packageName);
         }
@@ -218,7 +218,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetKeyMappingOpen", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetKeyMappingOpen", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SetKeyMappingOpen(open);
             return result;
@@ -228,7 +228,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveKeyMappingConfig", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveKeyMappingConfig", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SaveKeyMappingConfig(configFile, content);
             return result;
@@ -238,7 +238,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetRunningApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetRunningApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SetRunningApp(packageName);
             return result;
@@ -248,7 +248,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("PushUpgradeFileToBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PushUpgradeFileToBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.PushUpgradeFileToBox(boxFile);
             return result;
@@ -258,7 +258,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("InputChar", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InputChar", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.InputChar(value);
             return result;
@@ -272,7 +272,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSystemDPI", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSystemDPI", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.GetSystemDPI(ref dpiValue);
             return result;
@@ -286,7 +286,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetWorkAreaRect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetWorkAreaRect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.GetWorkAreaRect(ref left, ref top, ref right, ref bottom);
             return result;
@@ -300,7 +300,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAndroidVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAndroidVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.GetAndroidVolume(ref volume);
             return result;
@@ -310,7 +310,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("RebootBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RebootBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.RebootBox();
             return result;
@@ -320,7 +320,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenTaskManager", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenTaskManager", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.OpenTaskManager();
             return result;
@@ -330,7 +330,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidBack", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidBack", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.CallAndroidBack();
             return result;
@@ -340,7 +340,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidHomeKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidHomeKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.CallAndroidHomeKey();
             return result;
@@ -350,7 +350,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.SetVolume(value);
             return result;
@@ -364,7 +364,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("Exit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Exit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint result = this.ocx.Exit();
             return result;
@@ -374,7 +374,7 @@ namespace AxSVCBoxLib
         {
             if ((this.ocx == null))
             {
-                throw ((System.Windows.Forms.AxHost.InvalidActiveXStateException)(new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearTouchedKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke)));
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearTouchedKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.ClearTouchedKey();
         }
