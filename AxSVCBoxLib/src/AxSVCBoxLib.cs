@@ -88,8 +88,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.Start();
-            return result;
+            return this.ocx.Start();
         }
 
         /// <summary>
@@ -102,8 +101,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SendOperateCmd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SendOperateCmd(ulCmdType, ulPara1, ulPara2, ulPara3, data);
-            return result;
+            return this.ocx.SendOperateCmd(ulCmdType, ulPara1, ulPara2, ulPara3, data);
         }
 
         public virtual uint SVCDowndloadApp(string strUrl, string strExtend, uint ulExtent)
@@ -112,8 +110,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SVCDowndloadApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SVCDowndloadApp(strUrl, strExtend, ulExtent);
-            return result;
+            return this.ocx.SVCDowndloadApp(strUrl, strExtend, ulExtent);
         }
 
         public virtual uint SetIMEStatus(uint ulIMEOpen)
@@ -122,8 +119,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SetIMEStatus(ulIMEOpen);
-            return result;
+            return this.ocx.SetIMEStatus(ulIMEOpen);
         }
 
         public virtual uint GetIMEStatus()
@@ -132,8 +128,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetIMEStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.GetIMEStatus();
-            return result;
+            return this.ocx.GetIMEStatus();
         }
 
         public virtual void SetScreenResolution(string resolution)
@@ -160,8 +155,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUpgradeInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.GetUpgradeInfo(version);
-            return result;
+            return this.ocx.GetUpgradeInfo(version);
         }
 
         public virtual void GetDeviceScreenSize()
@@ -197,8 +191,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdatePCVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.UpdatePCVersion(filePath);
-            return result;
+            return this.ocx.UpdatePCVersion(filePath);
         }
 
         public virtual void LoadKeyMapping(string packageName)
@@ -220,8 +213,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetKeyMappingOpen", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SetKeyMappingOpen(open);
-            return result;
+            return this.ocx.SetKeyMappingOpen(open);
         }
 
         public virtual uint SaveKeyMappingConfig(string configFile, string content)
@@ -230,8 +222,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveKeyMappingConfig", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SaveKeyMappingConfig(configFile, content);
-            return result;
+            return this.ocx.SaveKeyMappingConfig(configFile, content);
         }
 
         public virtual uint SetRunningApp(string packageName)
@@ -240,8 +231,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetRunningApp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SetRunningApp(packageName);
-            return result;
+            return this.ocx.SetRunningApp(packageName);
         }
 
         public virtual uint PushUpgradeFileToBox(string boxFile)
@@ -250,8 +240,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PushUpgradeFileToBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.PushUpgradeFileToBox(boxFile);
-            return result;
+            return this.ocx.PushUpgradeFileToBox(boxFile);
         }
 
         public virtual uint InputChar(int value)
@@ -260,8 +249,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InputChar", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.InputChar(value);
-            return result;
+            return this.ocx.InputChar(value);
         }
 
         /// <summary>
@@ -274,8 +262,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSystemDPI", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.GetSystemDPI(ref dpiValue);
-            return result;
+            return this.ocx.GetSystemDPI(ref dpiValue);
         }
 
         /// <summary>
@@ -288,8 +275,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetWorkAreaRect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.GetWorkAreaRect(ref left, ref top, ref right, ref bottom);
-            return result;
+            return this.ocx.GetWorkAreaRect(ref left, ref top, ref right, ref bottom);
         }
 
         /// <summary>
@@ -302,8 +288,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAndroidVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.GetAndroidVolume(ref volume);
-            return result;
+            return this.ocx.GetAndroidVolume(ref volume);
         }
 
         public virtual uint RebootBox()
@@ -312,8 +297,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RebootBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.RebootBox();
-            return result;
+            return this.ocx.RebootBox();
         }
 
         public virtual uint OpenTaskManager()
@@ -322,8 +306,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenTaskManager", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.OpenTaskManager();
-            return result;
+            return this.ocx.OpenTaskManager();
         }
 
         public virtual uint CallAndroidBack()
@@ -332,8 +315,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidBack", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.CallAndroidBack();
-            return result;
+            return this.ocx.CallAndroidBack();
         }
 
         public virtual uint CallAndroidHomeKey()
@@ -342,8 +324,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CallAndroidHomeKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.CallAndroidHomeKey();
-            return result;
+            return this.ocx.CallAndroidHomeKey();
         }
 
         public virtual uint SetVolume(int value)
@@ -352,8 +333,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.SetVolume(value);
-            return result;
+            return this.ocx.SetVolume(value);
         }
 
         /// <summary>
@@ -366,8 +346,7 @@ namespace AxSVCBoxLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Exit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint result = this.ocx.Exit();
-            return result;
+            return this.ocx.Exit();
         }
 
         public virtual void ClearTouchedKey()
