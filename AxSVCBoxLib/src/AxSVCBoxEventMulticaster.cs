@@ -36,8 +36,7 @@ namespace AxSVCBoxLib
 		{
 			// The state arrives as a raw unsigned number and is passed on unchanged, with no
 			// mapping to named states.
-			_DSVCBoxEvents_ConnectStateChangedEvent e = new _DSVCBoxEvents_ConnectStateChangedEvent(ulCurrentState);
-			parent.RaiseOnConnectStateChanged(parent, e);
+			parent.RaiseOnConnectStateChanged(parent, new _DSVCBoxEvents_ConnectStateChangedEvent(ulCurrentState));
 		}
 
 		/**
@@ -46,8 +45,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifyRunningApp(string bstrPackageName, string bstrAppName)
 		{
-			_DSVCBoxEvents_NotifyRunningAppEvent e = new _DSVCBoxEvents_NotifyRunningAppEvent(bstrPackageName, bstrAppName);
-			parent.RaiseOnNotifyRunningApp(parent, e);
+			parent.RaiseOnNotifyRunningApp(parent, new _DSVCBoxEvents_NotifyRunningAppEvent(bstrPackageName, bstrAppName));
 		}
 
 		/**
@@ -57,8 +55,7 @@ namespace AxSVCBoxLib
 		public virtual void NotifyDeviceScreenSize(uint ulWidth, uint ulHeight)
 		{
 			// Width and height are passed as received, and zero is not filtered out.
-			_DSVCBoxEvents_NotifyDeviceScreenSizeEvent e = new _DSVCBoxEvents_NotifyDeviceScreenSizeEvent(ulWidth, ulHeight);
-			parent.RaiseOnNotifyDeviceScreenSize(parent, e);
+			parent.RaiseOnNotifyDeviceScreenSize(parent, new _DSVCBoxEvents_NotifyDeviceScreenSizeEvent(ulWidth, ulHeight));
 		}
 
 		/**
@@ -69,8 +66,7 @@ namespace AxSVCBoxLib
 		{
 			// The flag is a COM ushort, not a bool, so handlers must test it against zero
 			// themselves.
-			_DSVCBoxEvents_HintInputMethodStatusEvent e = new _DSVCBoxEvents_HintInputMethodStatusEvent(bInputMethodShouldOpen);
-			parent.RaiseOnHintInputMethodStatus(parent, e);
+			parent.RaiseOnHintInputMethodStatus(parent, new _DSVCBoxEvents_HintInputMethodStatusEvent(bInputMethodShouldOpen));
 		}
 
 		/**
@@ -81,8 +77,7 @@ namespace AxSVCBoxLib
 		{
 			// Used and total are unsigned 32-bit counts in the device's own units and are not
 			// turned into a ratio here.
-			_DSVCBoxEvents_NotifySdCardSpaceEvent e = new _DSVCBoxEvents_NotifySdCardSpaceEvent(ulUsed, ulTotal);
-			parent.RaiseOnNotifySdCardSpace(parent, e);
+			parent.RaiseOnNotifySdCardSpace(parent, new _DSVCBoxEvents_NotifySdCardSpaceEvent(ulUsed, ulTotal));
 		}
 
 		/**
@@ -91,8 +86,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifySystemVolume(int volume)
 		{
-			_DSVCBoxEvents_NotifySystemVolumeEvent e = new _DSVCBoxEvents_NotifySystemVolumeEvent(volume);
-			parent.RaiseOnNotifySystemVolume(parent, e);
+			parent.RaiseOnNotifySystemVolume(parent, new _DSVCBoxEvents_NotifySystemVolumeEvent(volume));
 		}
 
 		/**
@@ -101,8 +95,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifyUpgrade(string upgradeInfo)
 		{
-			_DSVCBoxEvents_NotifyUpgradeEvent e = new _DSVCBoxEvents_NotifyUpgradeEvent(upgradeInfo);
-			parent.RaiseOnNotifyUpgrade(parent, e);
+			parent.RaiseOnNotifyUpgrade(parent, new _DSVCBoxEvents_NotifyUpgradeEvent(upgradeInfo));
 		}
 
 		/**
@@ -113,8 +106,7 @@ namespace AxSVCBoxLib
 		{
 			// Carries no data, so a plain EventArgs is enough and no typed argument class is
 			// needed.
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnNotifyVideoReady(parent, e);
+			parent.RaiseOnNotifyVideoReady(parent, new System.EventArgs());
 		}
 
 		/**
@@ -123,8 +115,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifyKeyMappingConfig(ushort opened)
 		{
-			_DSVCBoxEvents_NotifyKeyMappingConfigEvent e = new _DSVCBoxEvents_NotifyKeyMappingConfigEvent(opened);
-			parent.RaiseOnNotifyKeyMappingConfig(parent, e);
+			parent.RaiseOnNotifyKeyMappingConfig(parent, new _DSVCBoxEvents_NotifyKeyMappingConfigEvent(opened));
 		}
 
 		/**
@@ -133,8 +124,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifyUpdateException()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnNotifyUpdateException(parent, e);
+			parent.RaiseOnNotifyUpdateException(parent, new System.EventArgs());
 		}
 
 		/**
@@ -143,8 +133,7 @@ namespace AxSVCBoxLib
 		  */
 		public virtual void NotifyUpgrageFinish()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnNotifyUpgrageFinish(parent, e);
+			parent.RaiseOnNotifyUpgrageFinish(parent, new System.EventArgs());
 		}
 
 	}
