@@ -46,57 +46,57 @@ namespace SVCBoxLib {
         /// Each callback below forwards its arguments unchanged to its delegate if one is set and
         /// otherwise returns quietly. An exception thrown by the handler is not caught here.
         /// </summary>
-        public void ConnectStateChanged(uint a) {
+        public void ConnectStateChanged(uint ulCurrentState) {
             if ((m_ConnectStateChangedDelegate != null)) {
-                m_ConnectStateChangedDelegate(a);
+                m_ConnectStateChangedDelegate(ulCurrentState);
                 return;
             }
 			return;
         }
 
-        public void NotifyRunningApp(string a, string b) {
+        public void NotifyRunningApp(string bstrPackageName, string bstrAppName) {
             if ((m_NotifyRunningAppDelegate != null)) {
-                m_NotifyRunningAppDelegate(a, b);
+                m_NotifyRunningAppDelegate(bstrPackageName, bstrAppName);
                 return;
             }
 			return;
         }
 
-        public void NotifyDeviceScreenSize(uint a, uint b) {
+        public void NotifyDeviceScreenSize(uint ulWidth, uint ulHeight) {
             if ((m_NotifyDeviceScreenSizeDelegate != null)) {
-                m_NotifyDeviceScreenSizeDelegate(a, b);
+                m_NotifyDeviceScreenSizeDelegate(ulWidth, ulHeight);
                 return;
             }
 			return;
         }
 
-        public void HintInputMethodStatus(ushort a) {
+        public void HintInputMethodStatus(ushort bInputMethodShouldOpen) {
             if ((m_HintInputMethodStatusDelegate != null)) {
-                m_HintInputMethodStatusDelegate(a);
+                m_HintInputMethodStatusDelegate(bInputMethodShouldOpen);
                 return;
             }
 			return;
         }
 
-        public void NotifySdCardSpace(uint a, uint b) {
+        public void NotifySdCardSpace(uint ulUsed, uint ulTotal) {
             if ((m_NotifySdCardSpaceDelegate != null)) {
-                m_NotifySdCardSpaceDelegate(a, b);
+                m_NotifySdCardSpaceDelegate(ulUsed, ulTotal);
                 return;
             }
 			return;
         }
 
-        public void NotifySystemVolume(int a) {
+        public void NotifySystemVolume(int volume) {
             if ((m_NotifySystemVolumeDelegate != null)) {
-                m_NotifySystemVolumeDelegate(a);
+                m_NotifySystemVolumeDelegate(volume);
                 return;
             }
 			return;
         }
 
-        public void NotifyUpgrade(string a) {
+        public void NotifyUpgrade(string upgradeInfo) {
             if ((m_NotifyUpgradeDelegate != null)) {
-                m_NotifyUpgradeDelegate(a);
+                m_NotifyUpgradeDelegate(upgradeInfo);
                 return;
             }
 			return;
@@ -110,9 +110,9 @@ namespace SVCBoxLib {
 			return;
         }
 
-        public void NotifyKeyMappingConfig(ushort a) {
+        public void NotifyKeyMappingConfig(ushort opened) {
             if ((m_NotifyKeyMappingConfigDelegate != null)) {
-                m_NotifyKeyMappingConfigDelegate(a);
+                m_NotifyKeyMappingConfigDelegate(opened);
                 return;
             }
 			return;
