@@ -49,89 +49,67 @@ namespace SVCBoxLib {
         public void ConnectStateChanged(uint ulCurrentState) {
             if ((m_ConnectStateChangedDelegate != null)) {
                 m_ConnectStateChangedDelegate(ulCurrentState);
-                return;
             }
-			return;
         }
 
         public void NotifyRunningApp(string bstrPackageName, string bstrAppName) {
             if ((m_NotifyRunningAppDelegate != null)) {
                 m_NotifyRunningAppDelegate(bstrPackageName, bstrAppName);
-                return;
             }
-			return;
         }
 
         public void NotifyDeviceScreenSize(uint ulWidth, uint ulHeight) {
             if ((m_NotifyDeviceScreenSizeDelegate != null)) {
                 m_NotifyDeviceScreenSizeDelegate(ulWidth, ulHeight);
-                return;
             }
-			return;
         }
 
         public void HintInputMethodStatus(ushort bInputMethodShouldOpen) {
             if ((m_HintInputMethodStatusDelegate != null)) {
                 m_HintInputMethodStatusDelegate(bInputMethodShouldOpen);
-                return;
             }
-			return;
         }
 
         public void NotifySdCardSpace(uint ulUsed, uint ulTotal) {
             if ((m_NotifySdCardSpaceDelegate != null)) {
                 m_NotifySdCardSpaceDelegate(ulUsed, ulTotal);
-                return;
             }
-			return;
         }
 
         public void NotifySystemVolume(int volume) {
             if ((m_NotifySystemVolumeDelegate != null)) {
                 m_NotifySystemVolumeDelegate(volume);
-                return;
             }
-			return;
         }
 
         public void NotifyUpgrade(string upgradeInfo) {
             if ((m_NotifyUpgradeDelegate != null)) {
                 m_NotifyUpgradeDelegate(upgradeInfo);
-                return;
             }
-			return;
         }
 
         public void NotifyVideoReady() {
             if ((m_NotifyVideoReadyDelegate != null)) {
                 m_NotifyVideoReadyDelegate();
-                return;
             }
-			return;
         }
 
         public void NotifyKeyMappingConfig(ushort opened) {
             if ((m_NotifyKeyMappingConfigDelegate != null)) {
                 m_NotifyKeyMappingConfigDelegate(opened);
-                return;
             }
-			return;
         }
 
         public void NotifyUpdateException() {
             if ((m_NotifyUpdateExceptionDelegate != null)) {
                 m_NotifyUpdateExceptionDelegate();
-                return;
             }
-			return;
         }
 
         public void NotifyUpgrageFinish() {
             if ((m_NotifyUpgrageFinishDelegate != null)) {
                 m_NotifyUpgrageFinishDelegate();
-                return;
             }
-			return;
         }
 
         /// <summary>
