@@ -158,31 +158,12 @@ namespace SVCBoxLib {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            System.Guid eventsGuid = default(System.Guid);
-            // Sixteen bytes in the order the Guid(byte[]) constructor reads them. Changing any
-            // byte or its position changes which connection point is requested.
-            var guidBytes = new byte[16];
-            guidBytes[0] = 246;
-            guidBytes[1] = 138;
-            guidBytes[2] = 8;
-            guidBytes[3] = 186;
-            guidBytes[4] = 53;
-            guidBytes[5] = 246;
-            guidBytes[6] = 124;
-            guidBytes[7] = 68;
-            guidBytes[8] = 153;
-            guidBytes[9] = 231;
-            guidBytes[10] = 131;
-            guidBytes[11] = 114;
-            guidBytes[12] = 246;
-            guidBytes[13] = 123;
-            guidBytes[14] = 30;
-            guidBytes[15] = 153;
-            eventsGuid = new System.Guid(guidBytes);
+            // The connection point to request is the one for _DSVCBoxEvents, named by its GUID.
+            System.Guid eventsGuid = typeof(_DSVCBoxEvents).GUID;
             // If the container has no such connection point, the call fails. Because the fields
             // are not yet assigned, the provider stays uninitialised and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
