@@ -132,7 +132,7 @@ namespace SVCBoxLib {
         }
     }
 
-    internal sealed partial class _DSVCBoxEvents_EventProvider : _DSVCBoxEvents_Event, IDisposable {
+    internal sealed class _DSVCBoxEvents_EventProvider : _DSVCBoxEvents_Event, IDisposable {
         /// <summary>
         /// Object passed to the constructor. The connection point is looked up from it lazily in
         /// Init, not at construction.
