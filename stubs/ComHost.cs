@@ -18,7 +18,7 @@ namespace Stubs
         /// <summary>
         /// Mono's AxHost keeps the control in this field, and GetOcx() returns it.
         /// </summary>
-        private static readonly FieldInfo Instance = typeof(AxHost).GetField("instance", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo InstanceField = typeof(AxHost).GetField("instance", BindingFlags.Instance | BindingFlags.NonPublic);
 
         private static readonly Dictionary<AxSVCBox, KeyValuePair<IConnectionPoint, int>> Sinks = new Dictionary<AxSVCBox, KeyValuePair<IConnectionPoint, int>>();
 
@@ -29,7 +29,7 @@ namespace Stubs
         /// </summary>
         public static void Attach(AxSVCBox box, object control)
         {
-            Instance.SetValue(box, control);
+            InstanceField.SetValue(box, control);
             typeof(AxSVCBox).GetMethod("AttachInterfaces", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, null);
             Guid events = typeof(_DSVCBoxEvents).GUID;
             IConnectionPoint connectionPoint;
@@ -48,7 +48,7 @@ namespace Stubs
             KeyValuePair<IConnectionPoint, int> sink = Sinks[box];
             sink.Key.Unadvise(sink.Value);
             Sinks.Remove(box);
-            Instance.SetValue(box, null);
+            InstanceField.SetValue(box, null);
         }
 
         /// <summary>
