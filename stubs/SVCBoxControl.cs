@@ -21,9 +21,9 @@ namespace Stubs
 
         private readonly SortedDictionary<int, _DSVCBoxEvents> sinks = new SortedDictionary<int, _DSVCBoxEvents>();
 
-        private readonly uint madeWidth;
+        private readonly uint initialWidth;
 
-        private readonly uint madeHeight;
+        private readonly uint initialHeight;
 
         private readonly uint used;
 
@@ -41,8 +41,8 @@ namespace Stubs
 
         public SVCBoxControl(uint width, uint height, uint used, uint total)
         {
-            this.madeWidth = this.width = width;
-            this.madeHeight = this.height = height;
+            this.initialWidth = this.width = width;
+            this.initialHeight = this.height = height;
             this.used = used;
             this.total = total;
             this.Calls = new List<string>();
@@ -116,8 +116,8 @@ namespace Stubs
         public void ResetDisplayMode()
         {
             this.Record("ResetDisplayMode");
-            this.width = this.madeWidth;
-            this.height = this.madeHeight;
+            this.width = this.initialWidth;
+            this.height = this.initialHeight;
         }
 
         public uint GetUpgradeInfo(string version)
